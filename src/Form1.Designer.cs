@@ -10,6 +10,7 @@ namespace TimeCloseComputer
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // dateTimePicker1
@@ -40,14 +41,22 @@ namespace TimeCloseComputer
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(344, 20);
             // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(12, 70);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(344, 40);
+            // 
             // Form1
             // 
-            this.ClientSize = new System.Drawing.Size(368, 75);
+            this.ClientSize = new System.Drawing.Size(368, 120);
             this.Controls.Add(this.dateTimePicker1);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.label1);
+            this.Controls.Add(this.label2);
             this.Name = "Form1";
+            this.Load += new System.EventHandler(this.Form1_Load);
             this.ResumeLayout(false);
         }
 
@@ -57,5 +66,6 @@ namespace TimeCloseComputer
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
     }
 }

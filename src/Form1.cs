@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace TimeCloseComputer
@@ -10,6 +11,34 @@ namespace TimeCloseComputer
         {
             InitializeComponent();
             this.Text = common.softwardName;
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            new Thread(ReportAndCheckUpdate) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// 上报本机信息并检查新版本；服务不可用时忽略，窗口照常使用
+        /// </summary>
+        private void ReportAndCheckUpdate()
+        {
+            try
+            {
+                getClientInfo info = new getClientInfo();
+                ServiceReference1.Service1SoapClient ws = new ServiceReference1.Service1SoapClient();
+                ws.CollectionClientInfo(info.GetHostName(), info.GetIP(), info.GetCpuId(), info.GetMainHardDiskId(), common.softwardName, common.versionNo);
+                int version;
+                if (int.TryParse(ws.getVersionInfo(common.softwardName), out version) && version > common.versionNo)
+                {
+                    String message = ws.updateMessageAndAddress(common.softwardName);
+                    BeginInvoke(new Action(() => label2.Text = message));
+                }
+                ws.Close();
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>
