@@ -24,24 +24,26 @@ namespace TimeCloseComputer
             String cpuId = "None";
             try
             {
-                ManagementClass mySearch = new ManagementClass("Win32_Processor");
-                ManagementObjectCollection myCollection = mySearch.GetInstances();
-                // Only the first processor is read; with none, a missing property or a WMI error
-                // the result stays "None".
-                foreach (ManagementObject obj in myCollection)
+                using (ManagementClass mySearch = new ManagementClass("Win32_Processor"))
+                using (ManagementObjectCollection myCollection = mySearch.GetInstances())
                 {
-                    if (obj.Properties["ProcessorID"] == null)
+                    // Only the first processor is read; with none, a missing property or a WMI error
+                    // the result stays "None".
+                    foreach (ManagementObject obj in myCollection)
                     {
-                        cpuId = "None";
+                        if (obj.Properties["ProcessorID"] == null)
+                        {
+                            cpuId = "None";
+                        }
+                        else
+                        {
+                            // A null Value throws here, and the catch still returns "None".
+                            cpuId = obj.Properties["ProcessorID"].Value.ToString().Trim();
+                        }
+                        break;
                     }
-                    else
-                    {
-                        // A null Value throws here, and the catch still returns "None".
-                        cpuId = obj.Properties["ProcessorID"].Value.ToString().Trim();
-                    }
-                    break;
+                    return cpuId;
                 }
-                return cpuId;
             }
             catch
             {
@@ -59,21 +61,24 @@ namespace TimeCloseComputer
             String HardDiskId = "None";
             try
             {
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
-                // Only the first physical medium is read, with the same "None" fallback.
-                foreach (ManagementObject mo in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia"))
+                using (ManagementObjectCollection disks = searcher.Get())
                 {
-                    if (mo["SerialNumber"] == null)
+                    // Only the first physical medium is read, with the same "None" fallback.
+                    foreach (ManagementObject mo in disks)
                     {
-                        HardDiskId = "None";
+                        if (mo["SerialNumber"] == null)
+                        {
+                            HardDiskId = "None";
+                        }
+                        else
+                        {
+                            HardDiskId = mo["SerialNumber"].ToString().Trim();
+                        }
+                        break;
                     }
-                    else
-                    {
-                        HardDiskId = mo["SerialNumber"].ToString().Trim();
-                    }
-                    break;
+                    return HardDiskId;
                 }
-                return HardDiskId;
             }
             catch
             {
@@ -87,16 +92,22 @@ namespace TimeCloseComputer
         /// <returns></returns>
         public String GetIP()
         {
+            ServiceReference1.Service1SoapClient ws = null;
             try
             {
                 // The address comes from the web service, not the local adapters; any call failure
                 // gives the loopback address.
-                ServiceReference1.Service1SoapClient ws = new ServiceReference1.Service1SoapClient();
+                ws = new ServiceReference1.Service1SoapClient();
                 String ip = ws.GetWebClientIp();
+                ws.Close();
                 return ip;
             }
             catch
             {
+                if (ws != null)
+                {
+                    ws.Abort();
+                }
                 return "127.0.0.1";
             }
         }
