@@ -53,7 +53,7 @@ namespace TimeCloseComputer
                 return;
             }
             Process.Start("shutdown", "-s -t " + (int)left.TotalSeconds);
-            label1.Text = "将于 " + dateTimePicker1.Value.ToString("yyyy-MM-dd HH:mm:ss") + " 关机";
+            label1.Text = "将于 " + dateTimePicker1.Text + " 关机";
         }
 
         /// <summary>
